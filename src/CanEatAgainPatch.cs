@@ -1,7 +1,6 @@
 using BepInEx;
 using HarmonyLib;
 using System.Collections.Generic;
-using System.Linq;
 using System.Reflection;
 using System.Reflection.Emit;
 using UnityEngine;
@@ -25,12 +24,11 @@ namespace LetMeEat
         /// </summary>
         private static IEnumerable<CodeInstruction> Transpiler(IEnumerable<CodeInstruction> instructions)
         {
-            List<CodeInstruction> list = new List<CodeInstruction>()
+            return new List<CodeInstruction>()
             {
                 new CodeInstruction(OpCodes.Ldc_I4_1),
                 new CodeInstruction(OpCodes.Ret)
             };
-            return list.AsEnumerable<CodeInstruction>();
         }
     }
 
@@ -63,7 +61,7 @@ namespace LetMeEat
                     }
                 }
             }
-            return il.AsEnumerable<CodeInstruction>();
+            return il;
         }
     }
 }
